@@ -23,6 +23,7 @@ for (int f = 0; f <= touches * 100 + 100; f++){
 		if (Input.touchCount == 1) Input.mousePosition = new Vector3(float.Parse(args[2 * i]), float.Parse(args[2 * i + 1]), 0);
 		for (int c = 0; c < 2; c++)
 				if (f == wake[c] && co[c].MoveNext()) wake[c] += (int)Math.Round(((WaitForSeconds)co[c].Current).seconds * 100);
-		if (State() != last) Console.WriteLine($"{f / 100.0:0.00}s " + (last = State()));
+		var now = State();
+		if (now != last) Console.WriteLine($"{f / 100.0:0.00}s " + (last = now));
 }
 foreach (var v in body.forces) Console.WriteLine("push " + v);
