@@ -63,7 +63,7 @@ public class ConMarking : MonoBehaviour
 
 
 		public virtual void rayHit(){//Rayが当たったかどうかのジャッジを行う//
-				if (Physics.Raycast (ray, out hit, 50f,(int)layerMask)){
+				if (Input.touchCount >= 1 && Physics.Raycast (ray, out hit, 50f,(int)layerMask)){
 						// Target moves only on a touch's first hit; the flag clears only when no
 						// finger is down.
 						if(oneTopFlg == false){
