@@ -13,7 +13,7 @@ public class ConMarking : MonoBehaviour
 		private Ray ray;				//ポインタに発射するRayを宣言//初期化はupdate//
 		private RaycastHit hit;				//Rayが当たったポインタの座標を// //扱いやすい形に整理して収集する//初期化はupdate//
 		private Vector3 touchPos;		//Rayを操る二次元ベクトルを宣言//
-		private object layerMask;
+		private int layerMask;
 		private CameraRelativeControl CRCchash;
 
 
@@ -37,7 +37,6 @@ public class ConMarking : MonoBehaviour
 		//何回でも使う用のfunc/method/def//
 		public virtual void init(){
 				touchPos = new Vector3(999,999,999);//Rayをどっか遠くに飛ばす//
-				// Stored as an object, so it must stay a boxed int for the cast in rayHit.
 				layerMask = 256;//ApplyNunoボーンに乗ってるか調べるだけ//
 				CRCchash = (CameraRelativeControl)GameObject.FindGameObjectWithTag ("Player").GetComponent (typeof(CameraRelativeControl));
 		}
@@ -63,7 +62,7 @@ public class ConMarking : MonoBehaviour
 
 
 		public virtual void rayHit(){//Rayが当たったかどうかのジャッジを行う//
-				if (Input.touchCount >= 1 && Physics.Raycast (ray, out hit, 50f,(int)layerMask)){
+				if (Input.touchCount >= 1 && Physics.Raycast (ray, out hit, 50f,layerMask)){
 						// Target moves only on a touch's first hit; the flag clears only when no
 						// finger is down.
 						if(oneTopFlg == false){
