@@ -73,9 +73,6 @@ public class ConMarking : MonoBehaviour
 								var v = CRCchash.targetTrs.position;
 								// Only x and y take the hit point; the target's z is kept.
 								v.x = hit.point.x;
-								CRCchash.targetTrs.position = v;
-				
-								v = CRCchash.targetTrs.position;
 								v.y = hit.point.y;
 								CRCchash.targetTrs.position = v;
 
