@@ -14,7 +14,7 @@ public class ConMarking : MonoBehaviour
 		private RaycastHit hit;				//Rayが当たったポインタの座標を// //扱いやすい形に整理して収集する//初期化はupdate//
 		private Vector3 touchPos;		//Rayを操る二次元ベクトルを宣言//
 		private int layerMask;
-		private CameraRelativeControl CRCchash;
+		private CameraRelativeControl cameraControl;
 
 
 
@@ -38,7 +38,7 @@ public class ConMarking : MonoBehaviour
 		public virtual void init(){
 				touchPos = new Vector3(999,999,999);//Rayをどっか遠くに飛ばす//
 				layerMask = 256;//ApplyNunoボーンに乗ってるか調べるだけ//
-				CRCchash = (CameraRelativeControl)GameObject.FindGameObjectWithTag ("Player").GetComponent (typeof(CameraRelativeControl));
+				cameraControl = (CameraRelativeControl)GameObject.FindGameObjectWithTag ("Player").GetComponent (typeof(CameraRelativeControl));
 		}
 
 
@@ -49,7 +49,7 @@ public class ConMarking : MonoBehaviour
 						// With no touch, the ray starts from the far screen point set in init, and
 						// the anchor is switched off.
 						ray = camera.ScreenPointToRay(touchPos);//マウスポインタよりも後ろの方に飛ばす//
-						CRCchash.ancarOn = false;
+						cameraControl.ancarOn = false;
 				}
 				//誰か触ってたら検知しろ//
 				if(Input.touchCount >= 1){
@@ -70,13 +70,13 @@ public class ConMarking : MonoBehaviour
 
 								//targetの座標情報をRayの座標情報に書き換える処理//
 
-								var v = CRCchash.targetTrs.position;
+								var v = cameraControl.targetTrs.position;
 								// Only x and y take the hit point; the target's z is kept.
 								v.x = hit.point.x;
 								v.y = hit.point.y;
-								CRCchash.targetTrs.position = v;
+								cameraControl.targetTrs.position = v;
 
-								CRCchash.ancarOn = true;
+								cameraControl.ancarOn = true;
 						}
 				}
 		}
