@@ -6,7 +6,7 @@ public class ConMarking : MonoBehaviour
 {
 
 		//変数宣言//
-		private bool oneTopFlg;			//マルチタッチを制御する為の物//
+		private bool oneTapFlg;			//マルチタッチを制御する為の物//
 
 
 		//flg用のray、raycasterの宣言と値//
@@ -45,7 +45,7 @@ public class ConMarking : MonoBehaviour
 		public virtual void touchSetting(){
 				//誰も触ってなかったら一回停止//
 				if(Input.touchCount == 0){
-						oneTopFlg = false;//つかまり情報をリセット//
+						oneTapFlg = false;//つかまり情報をリセット//
 						// With no touch, the ray starts from the far screen point set in init, and
 						// the anchor is switched off.
 						ray = camera.ScreenPointToRay(touchPos);//マウスポインタよりも後ろの方に飛ばす//
@@ -65,8 +65,8 @@ public class ConMarking : MonoBehaviour
 				if (Input.touchCount >= 1 && Physics.Raycast (ray, out hit, 50f,layerMask)){
 						// Target moves only on a touch's first hit; the flag clears only when no
 						// finger is down.
-						if(oneTopFlg == false){
-								oneTopFlg = true;//1in//
+						if(oneTapFlg == false){
+								oneTapFlg = true;//1in//
 
 								//targetの座標情報をRayの座標情報に書き換える処理//
 
